@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace Atest1
+{
+    public partial class MainPage : ContentPage
+    {
+    }
+}
