@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 
-using EntryChart = System.Collections.Generic.List<Microcharts.Entry>;
 
 namespace Atest1
 {
@@ -27,16 +26,7 @@ namespace Atest1
         private Label trainings;
         private Label text5s;
         private Label text6s;
-
-        public Charts()
-        {
-            InitializeComponent();
-
-            chartViewBar.Chart = GetLineChart();
-            chartViewBar2.Chart = GetRollingLineChart();
-
-            chartViewBar3.Chart = GetMultipleLines();
-        }
+        private int count0 = 0;
 
         private void InitializeComponent()
         {
@@ -371,134 +361,6 @@ namespace Atest1
                 Padding = new Thickness(0, 0, 0, 0)
             };
         }
-
-        void Home_Clicked(System.Object sender, System.EventArgs e)
-        {
-            try
-            {
-                Shell.Current.GoToAsync("//Home");
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("//Home didnt work from Charts: " + ex);
-            }
-        }
-        void Charts_Clicked(System.Object sender, System.EventArgs e)
-        {
-            // to stay; mo need
-        }
-        void Training1_Clicked(System.Object sender, System.EventArgs e)
-        {
-            try
-            {
-                Shell.Current.GoToAsync("//Training1");
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("//Training1 didnt work from Charts: " + ex);
-            }
-        }
-        private void Revisit_Clicked(System.Object sender, System.EventArgs e)
-        {
-            try
-            {
-                Shell.Current.GoToAsync("//Revisit");
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("//Revisit didnt work from Charts: " + ex);
-            }
-        }
-        private void Button_Clicked(System.Object sender, System.EventArgs e)
-        {
-            try
-            {
-                Shell.Current.GoToAsync("//TrainingAdv1");
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("//TrainingAdv1 didnt work from Charts: " + ex);
-            }
-        }
-        private void erase1_Clicked(object sender, EventArgs e)
-        {
-            var Answer = Xamarin.Essentials.Preferences.Get("Answer", AppSettings.Default_AdvSelfAssessAnswer);
-            var PreQuestions = Xamarin.Essentials.Preferences.Get("PreQuestions", AppSettings.Default_AdvanceSurveyPrequestions);
-            var AdvQuestions = Xamarin.Essentials.Preferences.Get("AdvQuestions", AppSettings.Default_AdvanceSurveyQuestions);
-            Xamarin.Essentials.Preferences.Set("Answer", Answer);
-            Xamarin.Essentials.Preferences.Set("PreQuestions", PreQuestions);
-            Xamarin.Essentials.Preferences.Set("AdvQuestions", AdvQuestions);
-
-            Xamarin.Essentials.Preferences.Set("TrainingAdvChoices", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvChoicesList", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvCorrect", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingAdvCorrectPrev", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvD", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvI", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvInCorrect", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingAdvNoResponse", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingAdvQuestion", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResource", "");
-            Xamarin.Essentials.Preferences.Set("TrainingQuestion", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingAdvSpecialty", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceMain", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceD", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceI", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceN", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceDuration", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceIncorrect", "");
-            Xamarin.Essentials.Preferences.Set("TrainingAdvResourceNoResponse", "");
-
-            Xamarin.Essentials.Preferences.Set("TrainingChoices", "");
-            Xamarin.Essentials.Preferences.Set("TrainingChoicesList", "");
-            Xamarin.Essentials.Preferences.Set("TrainingCorrect", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingCorrectPrev", "");
-            Xamarin.Essentials.Preferences.Set("TrainingD", "");
-            Xamarin.Essentials.Preferences.Set("TrainingI", "");
-            Xamarin.Essentials.Preferences.Set("TrainingInCorrect", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingNoResponse", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingResource", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceDuration", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceIncorrect", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceMain", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceD", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceI", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceN", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourceNoResponse", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourcePrev", "");
-            Xamarin.Essentials.Preferences.Set("TrainingResourcePrevList", "");
-
-
-            Xamarin.Essentials.Preferences.Set("TrainingSpecialty", "");
-            Xamarin.Essentials.Preferences.Set("TrainingPrev", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingPrevList", "");
-            Xamarin.Essentials.Preferences.Set("TrainingPrevListCount", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingDone", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingQuestion", 0);
-
-            Xamarin.Essentials.Preferences.Set("RevisitQuestionNumber", 0);
-            Xamarin.Essentials.Preferences.Set("RevisitCorrect", 0);
-            Xamarin.Essentials.Preferences.Set("TrainingIncorrect", 0);
-
-
-            Xamarin.Essentials.Preferences.Set("RevisitCorrectAnswers", "");
-            Xamarin.Essentials.Preferences.Set("RevisitFalseAnswers1", "");
-            Xamarin.Essentials.Preferences.Set("RevisitFalseAnswers2", "");
-            Xamarin.Essentials.Preferences.Set("RevisitQuestionNumbers", "");
-
-            Xamarin.Essentials.Preferences.Set("RevisitResource", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceMain", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceD", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceI", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceN", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceDuration", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceIncorrect", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceNoResponse", "");
-
-            Xamarin.Essentials.Preferences.Set("RevisitResourceD", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourceI", "");
-            Xamarin.Essentials.Preferences.Set("RevisitResourcePrev", "");
-            Xamarin.Essentials.Preferences.Set("RevisitDone", 0);
-        }
     }
 }
+

@@ -5,6 +5,36 @@ namespace Atest1
 {
     public partial class Level13_1 : ContentPage
     {
+        private Label questLevel;
+        private Label exitQ;
+        private Span ExitQuiz;
+        private Label category;
+        private Label question;
+        private Label result;
+        private Label explanation;
+        private Label answ1;
+        private Label answ2;
+        private Label answ3;
+        private Label answ4;
+        private Label answ5;
+        private Label text1;
+        private Label text2;
+        private Image image1;
+        private Button butansw1;
+        private Button butansw2;
+        private Button butansw3;
+        private Button butansw4;
+        private Button butansw5;
+        private Button submit1;
+        private Button resource1;
+        private Button resource2;
+        private Button resource3;
+        private Button resource4;
+        private Button resource5;
+        private Button back_1;
+        private Button advance1;
+        private ScrollView myScrollView;
+
         private void InitializeComponent()
         {
             Style FindStyle(string key) => (Style)Application.Current.Resources[key];

@@ -3,7 +3,6 @@
 namespace Atest1.Droid {
     
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
     public partial class Resource {
         
         static Resource() {

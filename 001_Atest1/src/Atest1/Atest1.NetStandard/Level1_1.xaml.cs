@@ -10,6 +10,25 @@ namespace Atest1
 { 
     public partial class Level1_1 : ContentPage
     {
+        private Label questLevel;
+        private Label exitQ;
+        private Span ExitQuiz;
+        private Label category;
+        private Label question;
+        private Label result;
+        private Label explanation;
+        private Image image1;
+        private Button butansw1;
+        private Button butansw2;
+        private Button resource1;
+        private Button resource2;
+        private Button resource3;
+        private Button resource4;
+        private Button resource5;
+        private Button back_1;
+        private Button advance1;
+        private ScrollView myScrollView;
+
         private void InitializeComponent()
         {
             Style = (Style)LookupStaticResource("SBackgroundColorPage");

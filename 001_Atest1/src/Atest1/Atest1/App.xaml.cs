@@ -83,24 +83,5 @@ namespace Atest1
 		public static string AppVersionDate { get; set; }
 		public static int RevisitSelectedLevel { get; set; }
 		public static int RevisitSelectedQuestion { get; set; }
-		public App()
-		{
-			InitializeComponent();
-
-			MainPage = new MainPage();
-
-		}
-
-		protected override void OnStart()
-		{
-		}
-
-		protected override void OnSleep()
-		{
-		}
-
-		protected override void OnResume()
-		{
-		}
 	}
 }

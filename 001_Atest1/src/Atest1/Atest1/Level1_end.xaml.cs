@@ -15,6 +15,37 @@ namespace Atest1
 		bool answered2 = false;
 		int B1answer;
 		int B2answer;
+		private Image image1;
+		private Label text0;
+		private Label text1;
+		private Label text2;
+		private Label text3;
+		private Label text4;
+		private Label text5;
+		private Label text6;
+		private Label text7;
+		private Label text8;
+		private Label text9;
+		private Label text10;
+		private Label levelResult;
+		private Label congrats;
+		private Label thanks;
+		private Label disclaimer;
+		private Button B1_1;
+		private Button B1_2;
+		private Button B1_3;
+		private Button B1_4;
+		private Button B1_5;
+		private Button B1_6;
+		private Button B1_7;
+		private Button B2_1;
+		private Button B2_2;
+		private Button B2_3;
+		private Button B2_4;
+		private Button B2_5;
+		private Button B2_6;
+		private Button B2_7;
+		private Button continue1;
 
 		public Level1_end()
 		{
@@ -400,6 +431,33 @@ namespace Atest1
 				Preferences.Set("L28R1save", B1answer);
 			else if (App.CurrentLevel == 29)
 				Preferences.Set("L29R1save", B1answer);
+		}
+
+		void B1_2_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 2; Rate(1, B1answer); }
+		void B1_3_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 3; Rate(1, B1answer); }
+		void B1_4_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 4; Rate(1, B1answer); }
+		void B1_5_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 5; Rate(1, B1answer); }
+		void B1_6_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 6; Rate(1, B1answer); }
+		void B1_7_Clicked(object sender, EventArgs e) { answered1 = true; B1answer = 7; Rate(1, B1answer); }
+		void B2_1_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 1; Rate(2, B2answer); }
+		void B2_2_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 2; Rate(2, B2answer); }
+		void B2_3_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 3; Rate(2, B2answer); }
+		void B2_4_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 4; Rate(2, B2answer); }
+		void B2_5_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 5; Rate(2, B2answer); }
+		void B2_6_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 6; Rate(2, B2answer); }
+		void B2_7_Clicked(object sender, EventArgs e) { answered2 = true; B2answer = 7; Rate(2, B2answer); }
+
+		void Rate(int row, int value)
+		{
+			Button[] buttons = row == 1 ? new[] { B1_1, B1_2, B1_3, B1_4, B1_5, B1_6, B1_7 } : new[] { B2_1, B2_2, B2_3, B2_4, B2_5, B2_6, B2_7 };
+			for (int i = 0; i < buttons.Length; i++)
+				buttons[i].BorderWidth = i < value ? 3 : 0;
+			Preferences.Set($"L{App.CurrentLevel}R{row}save", value);
+		}
+
+		void Continue1_Clicked(object sender, EventArgs e)
+		{
+			Application.Current.MainPage = new NavigationPage(new PageThree());
 		}
 	}
 }

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Microcharts.Forms;
 using Microcharts;
 using Xamarin.Essentials;
-using System.Runtime.InteropServices.WindowsRuntime;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms.Xaml;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using iOSSpecific = Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 

@@ -19,7 +19,7 @@ namespace Atest1
         {
             InitializeComponent();
 
-            Page page = this;
+            Xamarin.Forms.Page page = this;
             page.On<iOS>().SetUseSafeArea(true);
 
             text1.Text = "Advance";
