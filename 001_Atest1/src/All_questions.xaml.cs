@@ -29,7 +29,7 @@ namespace Atest1
             {
                 LevelSelection.SelectedIndex = App.RevisitSelectedLevel - 1;
                 ResetQuestionsList();
-                if (App.RevisitSelectedQuestion >= 0)
+                if (App.RevisitSelectedQuestion > 0)
                 {
                     QuestionSelection.SelectedIndex = App.RevisitSelectedQuestion - 1;
                     RevisitButton.IsEnabled = true; //revisit button active

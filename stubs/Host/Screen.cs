@@ -3,7 +3,8 @@
 //   Start()                 new App() (as the phone starts the app); returns it
 //   VisiblePage()           top of the modal stack, else MainPage (its current page for a NavigationPage)
 //   Describe(page)          the page as text: labels, [name] buttons (with {StyleKey}, the app resource
-//                           key of their style), [name: text] tappable spans, images,
+//                           key of their style, and "(border N)" for a thick border, which is how the app
+//                           marks a chosen rating), [name: text] tappable spans, images,
 //                           pickers with items and selection, charts as "label: value" lines
 //   Tap(page, name)         clicks the button / taps the span or view of that name (the page's field name
 //                           or x:Name; an unnamed tappable is tap1, tap2… in page order; a button's or
@@ -153,6 +154,7 @@ namespace Host
                             + (buttonText.Length > 0 ? " " + buttonText : "")
                             + (button.ImageSource != null ? $" (image {button.ImageSource})" : "")
                             + StyleKey(button.Style)
+                            + (button.BorderWidth > 1 ? $" (border {button.BorderWidth})" : "")
                             + (button.IsEnabled ? "" : " (disabled)"));
                         break;
                     case Image image when image.Source != null:

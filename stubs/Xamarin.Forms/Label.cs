@@ -13,8 +13,9 @@ namespace Xamarin.Forms
         public static readonly BindableProperty VerticalTextAlignmentProperty = BindableProperty.Create(nameof(VerticalTextAlignment), typeof(TextAlignment), typeof(Label));
         public static readonly BindableProperty PaddingProperty = BindableProperty.Create(nameof(Padding), typeof(Thickness), typeof(Label));
 
-        public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
-        public FormattedString FormattedText { get => (FormattedString)GetValue(FormattedTextProperty); set => SetValue(FormattedTextProperty, value); }
+        // As in Xamarin.Forms, a Text replaces the FormattedText and a FormattedText replaces the Text.
+        public string Text { get => (string)GetValue(TextProperty); set { SetValue(TextProperty, value); if (value != null) SetValue(FormattedTextProperty, null); } }
+        public FormattedString FormattedText { get => (FormattedString)GetValue(FormattedTextProperty); set { SetValue(FormattedTextProperty, value); if (value != null) SetValue(TextProperty, null); } }
         public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
         public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
         public FontAttributes FontAttributes { get => (FontAttributes)GetValue(FontAttributesProperty); set => SetValue(FontAttributesProperty, value); }

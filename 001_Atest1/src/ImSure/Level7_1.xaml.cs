@@ -288,7 +288,7 @@ namespace Atest1
                 if (confirm)
                 {
                     NullComplete();
-                    App.Qcount = 0; App.level7 = 0;
+                    App.Qcount = 0; App.level7 = 0; App.Back_button = 0;
                     await Navigation.PushModalAsync(new Level7_1(), false);
                     return;
                 }

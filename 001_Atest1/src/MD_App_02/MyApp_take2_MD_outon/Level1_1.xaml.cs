@@ -467,6 +467,7 @@ namespace Atest1
                         //start over back button
                         App.Qcount = 0;
                         App.level1 = 0;
+                        App.Back_button = 0;
 
                         await Navigation.PushModalAsync(new Level1_1(), false);
                     }
