@@ -90,31 +90,31 @@ namespace Atest1
             var options = 0;
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][0])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][0])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][0])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][0])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][0])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][0])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][0])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -169,31 +169,31 @@ namespace Atest1
             // continue 1
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][1])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][1])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][1])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][1])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][1])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][1])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][1])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -243,31 +243,31 @@ namespace Atest1
             var options = 0;
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][2])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][2])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][2])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][2])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][2])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][2])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][2])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -316,31 +316,31 @@ namespace Atest1
             var options = 0;
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][3])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][3])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][3])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][3])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][3])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][3])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][3])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -389,31 +389,31 @@ namespace Atest1
             var options = 0;
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][4])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][4])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][4])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][4])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][4])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][4])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][4])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -462,31 +462,31 @@ namespace Atest1
             var options = 0;
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][5])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][5])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][5])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][5])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][5])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][5])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][5])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
@@ -536,31 +536,31 @@ namespace Atest1
             // continue 1
             if (image1.Source == null)
             {
-                if (B2_1.Text == array[tnum][6])
+                if (options == 0 && B2_1.Text != " ")
                 {
                     options++;
                 }
-                if (B2_2.Text == array[tnum][6])
+                if (options == 1 && B2_2.Text != " ")
                 {
                     options++;
                 }
-                if (B2_3.Text == array[tnum][6])
+                if (options == 2 && B2_3.Text != " ")
                 {
                     options++;
                 }
-                if (B2_4.Text == array[tnum][6])
+                if (options == 3 && B2_4.Text != " ")
                 {
                     options++;
                 }
-                if (B2_5.Text == array[tnum][6])
+                if (options == 4 && B2_5.Text != " ")
                 {
                     options++;
                 }
-                if (B2_6.Text == array[tnum][6])
+                if (options == 5 && B2_6.Text != " ")
                 {
                     options++;
                 }
-                if (B2_7.Text == array[tnum][6])
+                if (options == 6 && B2_7.Text != " ")
                 {
                     options++;
                 }
