@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace Atest1
-{
-    public partial class MainPage : ContentPage
-    {
-    }
-}
