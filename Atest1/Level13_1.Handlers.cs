@@ -233,23 +233,23 @@ public partial class Level13_1 : ContentPage
 					}
 					answ5.Style = (Style)Application.Current.Resources["SMainTextLabelWrong"];
 				}
-				string text = question_answ[App.Qcount, 16].TrimStart(Array.Empty<char>());
-				FormattedString formattedString = new FormattedString();
+				string rawExplanation = question_answ[App.Qcount, 16].TrimStart();
+				FormattedString styledExplanation = new FormattedString();
 				double fontSize = explanation.FontSize;
-				if (text.StartsWith("Explanation:"))
+				if (rawExplanation.StartsWith("Explanation:"))
 				{
-					formattedString.Spans.Add(new Span
+					styledExplanation.Spans.Add(new Span
 					{
 						Text = "Explanation:",
 						FontAttributes = FontAttributes.Bold | FontAttributes.Italic,
 						FontSize = fontSize
 					});
-					string text2 = text.Substring("Explanation:".Length);
-					if (!string.IsNullOrWhiteSpace(text2))
+					string restOfText = rawExplanation.Substring("Explanation:".Length);
+					if (!string.IsNullOrWhiteSpace(restOfText))
 					{
-						formattedString.Spans.Add(new Span
+						styledExplanation.Spans.Add(new Span
 						{
-							Text = text2,
+							Text = restOfText,
 							FontAttributes = FontAttributes.Italic,
 							FontSize = fontSize
 						});
@@ -257,14 +257,14 @@ public partial class Level13_1 : ContentPage
 				}
 				else
 				{
-					formattedString.Spans.Add(new Span
+					styledExplanation.Spans.Add(new Span
 					{
-						Text = text,
+						Text = rawExplanation,
 						FontAttributes = FontAttributes.Italic,
 						FontSize = fontSize
 					});
 				}
-				explanation.FormattedText = formattedString;
+				explanation.FormattedText = styledExplanation;
 				count++;
 				advance1.Text = App.Tapbutton;
 				if (App.Back_button == 0)
@@ -306,7 +306,7 @@ public partial class Level13_1 : ContentPage
 				else
 				{
 					NullAll();
-					await base.Navigation.PushModalAsync(new Level1_end(), animated: false);
+					await Navigation.PushModalAsync(new Level1_end(), animated: false);
 				}
 			}
 			else
@@ -320,41 +320,41 @@ public partial class Level13_1 : ContentPage
 
 	private async void Resource1(object sender, EventArgs e)
 	{
-		if (!(question_answ[App.Qcount, 17] == "") && !(question_answ[App.Qcount, 17] == " "))
+		if (question_answ[App.Qcount, 17] != "" && question_answ[App.Qcount, 17] != " ")
 		{
-			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 17].TrimStart(Array.Empty<char>())));
+			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 17].TrimStart()));
 		}
 	}
 
 	private async void Resource2(object sender, EventArgs e)
 	{
-		if (!(question_answ[App.Qcount, 18] == "") && !(question_answ[App.Qcount, 18] == " "))
+		if (question_answ[App.Qcount, 18] != "" && question_answ[App.Qcount, 18] != " ")
 		{
-			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 18].TrimStart(Array.Empty<char>())));
+			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 18].TrimStart()));
 		}
 	}
 
 	private async void Resource3(object sender, EventArgs e)
 	{
-		if (!(question_answ[App.Qcount, 19] == "") && !(question_answ[App.Qcount, 19] == " "))
+		if (question_answ[App.Qcount, 19] != "" && question_answ[App.Qcount, 19] != " ")
 		{
-			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 19].TrimStart(Array.Empty<char>())));
+			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 19].TrimStart()));
 		}
 	}
 
 	private async void Resource4(object sender, EventArgs e)
 	{
-		if (!(question_answ[App.Qcount, 20] == "") && !(question_answ[App.Qcount, 20] == " "))
+		if (question_answ[App.Qcount, 20] != "" && question_answ[App.Qcount, 20] != " ")
 		{
-			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 20].TrimStart(Array.Empty<char>())));
+			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 20].TrimStart()));
 		}
 	}
 
 	private async void Resource5(object sender, EventArgs e)
 	{
-		if (!(question_answ[App.Qcount, 21] == "") && !(question_answ[App.Qcount, 21] == " "))
+		if (question_answ[App.Qcount, 21] != "" && question_answ[App.Qcount, 21] != " ")
 		{
-			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 21].TrimStart(Array.Empty<char>())));
+			await Launcher.OpenAsync(new Uri(question_answ[App.Qcount, 21].TrimStart()));
 		}
 	}
 
@@ -427,14 +427,13 @@ public partial class Level13_1 : ContentPage
 	{
 		FormattedString formattedString = new FormattedString();
 		double fontSize = label.FontSize;
-		string[] array = Regex.Split(inputText, "(\\bnot\\b)", RegexOptions.IgnoreCase);
-		foreach (string text in array)
+		foreach (string part in Regex.Split(inputText, "(\\bnot\\b)", RegexOptions.IgnoreCase))
 		{
-			if (string.Equals(text, "not", StringComparison.OrdinalIgnoreCase))
+			if (string.Equals(part, "not", StringComparison.OrdinalIgnoreCase))
 			{
 				formattedString.Spans.Add(new Span
 				{
-					Text = text,
+					Text = part,
 					FontAttributes = FontAttributes.Italic,
 					FontSize = fontSize
 				});
@@ -443,7 +442,7 @@ public partial class Level13_1 : ContentPage
 			{
 				formattedString.Spans.Add(new Span
 				{
-					Text = text,
+					Text = part,
 					FontSize = fontSize
 				});
 			}
@@ -469,7 +468,7 @@ public partial class Level13_1 : ContentPage
 				App.Qcount = 0;
 				App.level13 = 0;
 				App.Back_button = 0;
-				await base.Navigation.PushModalAsync(new Level13_1(), animated: false);
+				await Navigation.PushModalAsync(new Level13_1(), animated: false);
 			}
 			break;
 		case "🔁 Resume quiz":

@@ -331,7 +331,7 @@ namespace Atest1
 			{
 				congrats.Text = "Excellent work! You only got one question wrong.\n";
 			}
-			else if ((double)percentage > 0.85)
+			else if (percentage > 0.85)
 			{
 				congrats.Text = "Congratulations, you had almost all questions correct.\n";
 			}
@@ -339,15 +339,15 @@ namespace Atest1
 			{
 				congrats.Text = "Well done, you had most questions correct.\n";
 			}
-			else if ((double)percentage > 0.70)
+			else if (percentage > 0.70)
 			{
 				congrats.Text = "Good job, you had over 70% of the questions correct.\n";
 			}
-			else if ((double)percentage > 0.60)
+			else if (percentage > 0.60)
 			{
 				congrats.Text = "Nice job, you had substantially more than half of the questions correct.\n";
 			}
-			else if ((double)percentage > 0.50)
+			else if (percentage > 0.50)
 			{
 				congrats.Text = "Solid job, you had more than half of the questions correct.\n";
 			}
@@ -371,7 +371,7 @@ namespace Atest1
 			if (!answered1) answered1 = true;
 			B1_1.BorderWidth = 3; B1_2.BorderWidth = 0; B1_3.BorderWidth = 0; B1_4.BorderWidth = 0;
 			B1_5.BorderWidth = 0; B1_6.BorderWidth = 0; B1_7.BorderWidth = 0;
-			B1answer = (int)1;
+			B1answer = 1;
 
 			if (App.CurrentLevel == 1)
 				Preferences.Set("L1R1save", B1answer);
