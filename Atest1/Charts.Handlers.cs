@@ -12,6 +12,8 @@ namespace Atest1
 {
     public partial class Charts : ContentPage
     {
+        private int count0 = 0;
+
         void erase1_Clicked(object sender, EventArgs e)
         {
             if(count0==0) {

@@ -26,7 +26,6 @@ namespace Atest1
         private Label trainings;
         private Label text5s;
         private Label text6s;
-        private int count0 = 0;
 
         private void InitializeComponent()
         {

@@ -7,6 +7,38 @@ namespace Atest1
     [XamlCompilation(XamlCompilationOptions.Compile)]
    public partial class Level1_end : ContentPage
     {
+        private Image image1;
+        private Label text0;
+        private Label text1;
+        private Label text2;
+        private Label text3;
+        private Label text4;
+        private Label text5;
+        private Label text6;
+        private Label text7;
+        private Label text8;
+        private Label text9;
+        private Label text10;
+        private Label levelResult;
+        private Label congrats;
+        private Label thanks;
+        private Label disclaimer;
+        private Button B1_1;
+        private Button B1_2;
+        private Button B1_3;
+        private Button B1_4;
+        private Button B1_5;
+        private Button B1_6;
+        private Button B1_7;
+        private Button B2_1;
+        private Button B2_2;
+        private Button B2_3;
+        private Button B2_4;
+        private Button B2_5;
+        private Button B2_6;
+        private Button B2_7;
+        private Button continue1;
+
         private void InitializeComponent()
         {
             Style = FindStyle("SBackgroundColorPage");

@@ -15,37 +15,6 @@ namespace Atest1
 		bool answered2 = false;
 		int B1answer;
 		int B2answer;
-		private Image image1;
-		private Label text0;
-		private Label text1;
-		private Label text2;
-		private Label text3;
-		private Label text4;
-		private Label text5;
-		private Label text6;
-		private Label text7;
-		private Label text8;
-		private Label text9;
-		private Label text10;
-		private Label levelResult;
-		private Label congrats;
-		private Label thanks;
-		private Label disclaimer;
-		private Button B1_1;
-		private Button B1_2;
-		private Button B1_3;
-		private Button B1_4;
-		private Button B1_5;
-		private Button B1_6;
-		private Button B1_7;
-		private Button B2_1;
-		private Button B2_2;
-		private Button B2_3;
-		private Button B2_4;
-		private Button B2_5;
-		private Button B2_6;
-		private Button B2_7;
-		private Button continue1;
 
 		public Level1_end()
 		{
