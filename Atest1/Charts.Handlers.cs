@@ -14,7 +14,7 @@ namespace Atest1
     {
         private int count0 = 0;
 
-        void erase1_Clicked(object sender, EventArgs e)
+        async void erase1_Clicked(object sender, EventArgs e)
         {
             if(count0==0) {
                 data1.TextColor = Xamarin.Forms.Color.Red;
@@ -186,7 +186,8 @@ namespace Atest1
             Preferences.Set("Lcompleted", 0);
 
 
-            Navigation.PushModalAsync(new Charts(), false);  //Reload the New Page.
+            await Navigation.PopModalAsync(false);
+            await Navigation.PushModalAsync(new Charts(), false);  //Reload the New Page.
         }
 
 
@@ -264,6 +265,7 @@ namespace Atest1
             if (App.L29temp < 0) App.L29temp = 0;
 
             GC.Collect();
+            await Navigation.PopModalAsync(false);
             await Navigation.PushModalAsync(new Charts(), false);
         }
 

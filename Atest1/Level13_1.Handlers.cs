@@ -468,6 +468,7 @@ public partial class Level13_1 : ContentPage
 				App.Qcount = 0;
 				App.level13 = 0;
 				App.Back_button = 0;
+				await Navigation.PopModalAsync(animated: false);
 				await Navigation.PushModalAsync(new Level13_1(), animated: false);
 			}
 			break;

@@ -391,9 +391,6 @@ namespace Atest1
                     NullComplete();
 
                     Xamarin.Forms.Application.Current.MainPage = new NavigationPage(new All_questions());
-
-                    //preson matters -> this is really to return back
-                    await Navigation.PushModalAsync(new All_questions(), false);
                 }
                 else //back to start menu
                 {
@@ -469,6 +466,7 @@ namespace Atest1
                         App.level1 = 0;
                         App.Back_button = 0;
 
+                        await Navigation.PopModalAsync(false);
                         await Navigation.PushModalAsync(new Level1_1(), false);
                     }
                     break;

@@ -289,6 +289,7 @@ namespace Atest1
                 {
                     NullComplete();
                     App.Qcount = 0; App.level7 = 0; App.Back_button = 0;
+                    await Navigation.PopModalAsync(false);
                     await Navigation.PushModalAsync(new Level7_1(), false);
                     return;
                 }

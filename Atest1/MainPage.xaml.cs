@@ -111,7 +111,7 @@ namespace Atest1
             {
                 theme_clicked = false;
             }
-            await Task.Run(() =>
+            await Device.InvokeOnMainThreadAsync(() =>
             {
 
                 if (theme_clicked == false)

@@ -1,6 +1,7 @@
 // Stands in for Xamarin.Forms.Device: the stand-in is a phone; named font sizes come from a fixed table;
 // the main thread is whatever thread calls (work sent to it runs at once); feature flags are ignored.
 using System;
+using System.Threading.Tasks;
 
 namespace Xamarin.Forms
 {
@@ -22,6 +23,12 @@ namespace Xamarin.Forms
         }
 
         public static void BeginInvokeOnMainThread(Action action) => action();
+
+        public static Task InvokeOnMainThreadAsync(Action action)
+        {
+            action();
+            return Task.CompletedTask;
+        }
 
         public static void SetFlags(string[] flags) { }
     }

@@ -156,8 +156,10 @@ namespace Atest1.Tests
             Answer(level, right);
             Tap("advance1");
             Tap("back_1");
+            var depth = Visible.Navigation.ModalStack.Count;
             Tap("⏸\uFE0F", "🔄 Restart quiz", "Yes");
 
+            Assert.Equal(depth, Visible.Navigation.ModalStack.Count);
             Assert.DoesNotContain("Free retry", Shown);
             Answer(level, right);
             Assert.Contains("question 1 of 19: 1/1", Shown);

@@ -224,12 +224,14 @@ namespace Atest1.Tests
             Answer(2, 1, true);
             Tap("advance1");
             Tap("back_1");
+            var depth = Visible.Navigation.ModalStack.Count;
 
             Tap("\u23F8\uFE0F", answers.Split('\n'));
 
             Assert.Contains(shown, Shown);
             if (shown == "[back_1] ◁")
             {
+                Assert.Equal(depth, Visible.Navigation.ModalStack.Count);
                 Answer(2, 1, true);
                 Assert.Contains("Quiz 2, question 1 of 19: 1/1", Shown);
             }

@@ -85,6 +85,8 @@ namespace Atest1.Tests
             SeedTwoQuizzes();
             Start();
             Tap("text7");
+            Tap("text7");
+            Assert.Single(Visible.Navigation.ModalStack);
 
             Tap("erase1");
             Assert.Contains("Click two more times", Shown);
@@ -99,6 +101,7 @@ namespace Atest1.Tests
             Assert.Equal(0, Preferences.Get("L15R2save", -1));
             Assert.Equal(0, Preferences.Get("Lcompleted", -1));
             Assert.Contains("[chartViewBar2] chart:\n    B: 0", Shown);
+            Assert.Single(Visible.Navigation.ModalStack);
 
             Tap("training");
             Assert.Contains("[level1] 1 {SEasybuttonNext}", Shown);
@@ -132,6 +135,21 @@ namespace Atest1.Tests
             Assert.Contains("\"Select quiz\": 0) 🟨 Quiz 1", Shown);
             Assert.Contains("\"Select question\": 2) Question 3", Shown);
             Assert.Contains("[RevisitButton] Revisit question {AdvanceButton}\n", Shown);
+        }
+
+        [Fact]
+        public void Back_on_a_revisited_first_question_returns_to_the_choice()
+        {
+            Start();
+            Tap("text5");
+            Pick("LevelSelection", 0);
+            Pick("QuestionSelection", 0);
+            Tap("RevisitButton");
+
+            Tap("back_1");
+
+            Assert.IsType<All_questions>(Visible);
+            Assert.Empty(Visible.Navigation.ModalStack);
         }
 
         [Theory]
